@@ -135,6 +135,13 @@ namespace LanviTro
         /// </summary>
         protected virtual void AddNewControl(ControlBase control)
         {
+            // centred on the screen and selected in the editor
+            var screen = Screen.PrimaryScreen.Bounds;
+            control.ControlParentForm = LayerGamepad;
+            control.EditorMove(new TouchEvent(0, screen.Width / 2, screen.Height / 2));
+            LayerGamepad.VirtualControls.Add(control);
+            LayerGamepad.RefreshLayer = true;
+            LayerEditor.RefreshEditedControl(control);
         }
 
         public override void HideLayer()

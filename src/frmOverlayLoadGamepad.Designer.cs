@@ -190,6 +190,27 @@ this.PerformLayout();
 
         public override void ShowLayer(Form form)
         {
+            base.ShowLayer(form);
+            toolStrip.Show();
+            using (var dialog = new OpenFileDialog { Title = DialogTitle(), Filter = "Gamepad (*.vgd)|*.vgd" })
+            {
+                // cancel leaves the gamepad as it was
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    LoadGamepad(dialog.FileName);
+                }
+            }
+            HideLayer();
+        }
+
+        public virtual void LoadGamepad(string fileName)
+        {
+            var serializer = new XmlSerializer(typeof(List<ControlBase>));
+            using (var stream = System.IO.File.OpenRead(fileName))
+            {
+                LayerSystem.ChangeVirtualControls((List<ControlBase>)serializer.Deserialize(stream));
+            }
+            LayerSystem.ActivateLayers();
         }
 
         #endregion

@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+
+namespace LanviTro
+{
+	/// <summary>
+	/// A key: down on touch, up on release.
+	/// </summary>
+	public class ControlButtonKeyboard : ControlBase
+	{
+		public Keys ControlKey = Keys.Space;
+
+		public ControlButtonKeyboard()
+		{
+			ControlLabel = "Space";
+		}
+
+		public override void HandleTouchDown(TouchEvent touchEvent)
+		{
+			base.HandleTouchDown(touchEvent);
+			VirtualInput.KeyDown(ControlKey);
+		}
+
+		public override void HandleTouchRelease(TouchEvent touchEvent)
+		{
+			base.HandleTouchRelease(touchEvent);
+			VirtualInput.KeyUp(ControlKey);
+		}
+	}
+}

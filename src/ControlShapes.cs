@@ -1,0 +1,8 @@
+namespace LanviTro
+{
+	public enum ControlShapes
+	{
+		Circle,
+		Square
+	}
+}

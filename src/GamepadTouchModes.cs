@@ -1,0 +1,8 @@
+namespace LanviTro
+{
+	public enum GamepadTouchModes
+	{
+		Disabled,
+		Enabled
+	}
+}

@@ -1,0 +1,8 @@
+namespace LanviTro
+{
+	public enum GamepadUnlockModes
+	{
+		Disabled,
+		Enabled
+	}
+}

@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace LanviTro
+{
+	/// <summary>
+	/// Toolbar overlay that empties the gamepad after a confirmation.
+	/// </summary>
+	public class frmOverlayNewGamepad : frmAbstractToolstrip
+	{
+		public frmOverlayNewGamepad()
+		{
+			InitializeComponent();
+
+			// set icons
+			lblIcon.Font = new Font(Fonts.Families[0], 18);
+		}
+
+		#region Layer Functions
+
+		/// <summary>
+		/// After a Yes, only a new gamepad info control remains; No changes nothing.
+		/// </summary>
+		public override void ShowLayer(Form form)
+		{
+			base.ShowLayer(form);
+			if (MessageBox.Show(this, "Remove every control of the gamepad?", DialogTitle(), MessageBoxButtons.YesNo) == DialogResult.Yes)
+			{
+				NewGamepad();
+			}
+			HideLayer();
+		}
+
+		public virtual void NewGamepad()
+		{
+			LayerSystem.ChangeVirtualControls(new List<ControlBase>());
+			LayerSystem.ActivateLayers();
+		}
+
+		#endregion
+
+		#region Utility Functions
+
+		protected override string DialogTitle()
+		{
+			return "New Gamepad";
+		}
+
+		#endregion
+
+		#region Designer
+
+		protected System.Windows.Forms.ToolStrip toolStrip;
+		protected System.Windows.Forms.ToolStripLabel lblIcon;
+		protected System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+		protected System.Windows.Forms.ToolStripLabel lblTitle;
+
+		private void InitializeComponent()
+		{
+			this.toolStrip = new System.Windows.Forms.ToolStrip();
+			this.lblIcon = new System.Windows.Forms.ToolStripLabel();
+			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+			this.lblTitle = new System.Windows.Forms.ToolStripLabel();
+			this.toolStrip.SuspendLayout();
+			this.SuspendLayout();
+			this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.lblIcon,
+			this.toolStripSeparator1,
+			this.lblTitle});
+			this.toolStrip.Font = new System.Drawing.Font("Segoe UI", 18F);
+			this.toolStrip.Name = "toolStrip";
+			this.lblIcon.ForeColor = System.Drawing.Color.Yellow;
+			this.lblIcon.Name = "lblIcon";
+			this.lblIcon.Text = "\uF1E5";
+			this.toolStripSeparator1.Name = "toolStripSeparator1";
+			this.lblTitle.Name = "lblTitle";
+			this.lblTitle.Text = "New Gamepad";
+			this.BackColor = System.Drawing.Color.DimGray;
+			this.ClientSize = new System.Drawing.Size(1360, 768);
+			this.Controls.Add(this.toolStrip);
+			this.Name = "frmOverlayNewGamepad";
+			this.Text = "New Gamepad";
+			this.toolStrip.ResumeLayout(false);
+			this.toolStrip.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		#endregion
+	}
+}
