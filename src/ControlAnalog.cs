@@ -48,9 +48,9 @@ namespace LanviTro
 			base.HandlePaint(graphics);
 			var center = ControlAreaCenter();
 			var knobSize = Math.Min(ControlArea.Width, ControlArea.Height) / 3;
-			using (var brush = new SolidBrush(Color.FromArgb(ControlColor)))
+			using (var pen = new Pen(Color.FromArgb(ControlColor), 3))
 			{
-				graphics.FillEllipse(brush, center.X + ControlKnob.X - knobSize / 2, center.Y + ControlKnob.Y - knobSize / 2, knobSize, knobSize);
+				graphics.DrawEllipse(pen, center.X + ControlKnob.X - knobSize / 2, center.Y + ControlKnob.Y - knobSize / 2, knobSize, knobSize);
 			}
 		}
 

@@ -13,7 +13,7 @@ namespace LanviTro
 		public ControlGamepadInfo()
 		{
 			ControlShape = ControlShapes.Square;
-			ControlLabel = "Gamepad";
+			ControlLabel = "Info";
 		}
 
 		public ControlGamepadInfo(frmAbstractControls form) : this()
