@@ -117,6 +117,23 @@ namespace LanviTro.Tests
 		}
 
 		/// <summary>
+		/// Answers the next modal dialog (a file dialog or a message box) with the result.
+		/// </summary>
+		protected static void Answer(DialogResult result)
+		{
+			var timer = new Timer { Interval = 300 };
+			timer.Tick += (sender, e) =>
+			{
+				foreach (var dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+				{
+					timer.Stop();
+					dialog.DialogResult = result;
+				}
+			};
+			timer.Start();
+		}
+
+		/// <summary>
 		/// Presses the power button at the corner of the system layer.
 		/// </summary>
 		protected void PowerOn()
