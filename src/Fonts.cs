@@ -1,4 +1,3 @@
-using System;
 using System.Drawing.Text;
 using System.Runtime.InteropServices;
 
