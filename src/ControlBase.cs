@@ -22,7 +22,7 @@ namespace LanviTro
 	[XmlInclude(typeof(ControlTrackpadMouseTouch))]
 	public class ControlBase
 	{
-		public Rectangle ControlArea = new Rectangle(0, 0, 100, 100);
+		public Rectangle ControlArea;
 		public ControlShapes ControlShape = ControlShapes.Circle;
 		public string ControlLabel = "";
 		public int ControlColor = Color.White.ToArgb();

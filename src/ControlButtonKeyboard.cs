@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace LanviTro
@@ -11,6 +12,7 @@ namespace LanviTro
 
 		public ControlButtonKeyboard()
 		{
+			ControlArea = new Rectangle(0, 0, 100, 100);
 			ControlLabel = "Space";
 		}
 

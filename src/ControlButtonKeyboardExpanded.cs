@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace LanviTro
@@ -12,6 +13,7 @@ namespace LanviTro
 
 		public ControlButtonKeyboardExpanded()
 		{
+			ControlArea = new Rectangle(0, 0, 100, 100);
 			ControlLabel = "Ctrl+Shift+S";
 		}
 

@@ -1,3 +1,5 @@
+using System.Drawing;
+
 namespace LanviTro
 {
 	/// <summary>
@@ -9,6 +11,7 @@ namespace LanviTro
 
 		public ControlButtonMouseScroll()
 		{
+			ControlArea = new Rectangle(0, 0, 100, 100);
 			ControlLabel = "Scroll";
 		}
 

@@ -10,6 +10,7 @@ namespace LanviTro
 	{
 		public ControlTransparent(string label)
 		{
+			ControlArea = new Rectangle(0, 0, 100, 100);
 			ControlLabel = label;
 			var screen = Screen.PrimaryScreen.Bounds;
 			EditorMove(new TouchEvent(0, screen.Width / 2, screen.Height / 2));
