@@ -19,7 +19,7 @@ namespace LanviTro
 		protected virtual void PlaceCursor(TouchEvent touchEvent)
 		{
 			var screen = Screen.PrimaryScreen.Bounds;
-			Cursor.Position = new Point(
+			VirtualInput.CursorPlace(
 				screen.X + (touchEvent.X - ControlArea.X) * screen.Width / ControlArea.Width,
 				screen.Y + (touchEvent.Y - ControlArea.Y) * screen.Height / ControlArea.Height);
 		}

@@ -22,8 +22,9 @@ static void describe(const INPUT *input, char *line, size_t size)
 	const MOUSEINPUT *mi = &input->u.mi;
 	int written = 0;
 	line[0] = 0;
+	/* an absolute move spans the screen from 0 to 65535 in both directions */
 	if (mi->dwFlags & 0x0001)
-		written += snprintf(line + written, size - written, "mouse move %d %d ", mi->dx, mi->dy);
+		written += snprintf(line + written, size - written, (mi->dwFlags & 0x8000) ? "mouse move to %d %d of 65535 " : "mouse move %d %d ", mi->dx, mi->dy);
 	/* down flags are 0x02, 0x08, 0x20, 0x80; each up flag is its down flag shifted left by one */
 	for (int b = 0; b < 4; b++) {
 		uint32_t down = 0x02u << (2 * b);

@@ -126,16 +126,22 @@ namespace LanviTro.Tests
 			Assert.Equal(315, stick.ControlKnobAngle(), 3);
 		}
 
+		private static string To(int x, int y)
+		{
+			var screen = Screen.PrimaryScreen.Bounds;
+			return string.Format("mouse move to {0} {1} of 65535", x * 65535 / (screen.Width - 1), y * 65535 / (screen.Height - 1));
+		}
+
 		[Fact]
 		public void AnalogCursorMovesTheCursorByItsDisplacement()
 		{
 			var stick = Place(new ControlAnalogMouseCursor());
 			Cursor.Position = new Point(100, 100);
-			Down(System.LayerGamepad, 7, 500, 500);
+			var lines = Input(() => Down(System.LayerGamepad, 7, 500, 500));
 			Assert.Contains(stick, System.LayerTouch.MouseCursorOpacityControls);
-			Move(System.LayerGamepad, 7, 530, 480);
+			lines.AddRange(Input(() => Move(System.LayerGamepad, 7, 530, 480)));
 			Up(System.LayerGamepad, 7, 530, 480);
-			Assert.Equal(new Point(130, 80), Cursor.Position);
+			Assert.Equal(new[] { To(130, 80) }, lines);
 			Assert.Empty(System.LayerTouch.MouseCursorOpacityControls);
 		}
 
@@ -158,8 +164,7 @@ namespace LanviTro.Tests
 		{
 			Place(new ControlTrackpadMouseCursor());
 			Cursor.Position = new Point(100, 100);
-			Press(new Point(450, 450), new Point(470, 440), new Point(480, 450));
-			Assert.Equal(new Point(130, 100), Cursor.Position);
+			Assert.Equal(new[] { To(120, 90), To(110, 110) }, Press(new Point(450, 450), new Point(470, 440), new Point(480, 450)));
 		}
 
 		[Fact]
@@ -174,10 +179,7 @@ namespace LanviTro.Tests
 		{
 			Place(new ControlTrackpadMouseTouch());
 			var screen = Screen.PrimaryScreen.Bounds;
-			var lines = Input(() => Down(System.LayerGamepad, 7, 450, 550));
-			Assert.Equal(new Point(screen.Width / 4, screen.Height * 3 / 4), Cursor.Position);
-			lines.AddRange(Input(() => Up(System.LayerGamepad, 7, 450, 550)));
-			Assert.Equal(new[] { "mouse left down", "mouse left up" }, lines);
+			Assert.Equal(new[] { To(screen.Width / 4, screen.Height * 3 / 4), "mouse left down", "mouse left up" }, Press(new Point(450, 550)));
 		}
 	}
 }
