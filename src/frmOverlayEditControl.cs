@@ -29,13 +29,13 @@ namespace LanviTro
 		public virtual void RefreshWithControl()
 		{
 			var control = LayerEditor.EditedControl;
-			txtLabel.Text = control.ControlLabel;
+			cboLabel.Text = control.ControlLabel;
 			cboShape.SelectedItem = control.ControlShape;
-			txtColor.Text = ColorTranslator.ToHtml(Color.FromArgb(control.ControlColor));
+			cboColor.Text = ColorTranslator.ToHtml(Color.FromArgb(control.ControlColor));
 
 			var value = ControlValue(control);
-			lblValue.Visible = txtValue.Visible = value != null;
-			txtValue.Text = value ?? "";
+			lblValue.Visible = cboValue.Visible = value != null;
+			cboValue.Text = value ?? "";
 		}
 
 		/// <summary>
@@ -113,14 +113,14 @@ namespace LanviTro
 		protected override void cmdOk_Click(object sender, EventArgs e)
 		{
 			var control = LayerEditor.EditedControl;
-			control.ControlLabel = txtLabel.Text;
+			control.ControlLabel = cboLabel.Text;
 			if (cboShape.SelectedItem != null)
 			{
 				control.ControlShape = (ControlShapes)cboShape.SelectedItem;
 			}
 			try
 			{
-				var color = ColorTranslator.FromHtml(txtColor.Text.Trim());
+				var color = ColorTranslator.FromHtml(cboColor.Text.Trim());
 				if (!color.IsEmpty)
 				{
 					control.ControlColor = color.ToArgb();
@@ -130,7 +130,7 @@ namespace LanviTro
 			{
 				// not a colour: the colour stays as it was
 			}
-			ChangeControlValue(control, txtValue.Text);
+			ChangeControlValue(control, cboValue.Text);
 
 			LayerSystem.ActivateLayers();
 			LayerGamepad.Refresh();
@@ -146,11 +146,12 @@ namespace LanviTro
 		protected System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
 		protected System.Windows.Forms.ToolStripLabel lblEdit;
 		protected System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-		protected System.Windows.Forms.ToolStripTextBox txtLabel;
+		// editable combo boxes, as Mono draws no text that the code sets on a ToolStripTextBox
+		protected System.Windows.Forms.ToolStripComboBox cboLabel;
 		protected System.Windows.Forms.ToolStripComboBox cboShape;
-		protected System.Windows.Forms.ToolStripTextBox txtColor;
+		protected System.Windows.Forms.ToolStripComboBox cboColor;
 		protected System.Windows.Forms.ToolStripLabel lblValue;
-		protected System.Windows.Forms.ToolStripTextBox txtValue;
+		protected System.Windows.Forms.ToolStripComboBox cboValue;
 		protected System.Windows.Forms.ToolStripButton cmdOk;
 		protected System.Windows.Forms.ToolStripButton cmdKeyboard;
 
@@ -161,11 +162,11 @@ namespace LanviTro
 			this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
 			this.lblEdit = new System.Windows.Forms.ToolStripLabel();
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-			this.txtLabel = new System.Windows.Forms.ToolStripTextBox();
+			this.cboLabel = new System.Windows.Forms.ToolStripComboBox();
 			this.cboShape = new System.Windows.Forms.ToolStripComboBox();
-			this.txtColor = new System.Windows.Forms.ToolStripTextBox();
+			this.cboColor = new System.Windows.Forms.ToolStripComboBox();
 			this.lblValue = new System.Windows.Forms.ToolStripLabel();
-			this.txtValue = new System.Windows.Forms.ToolStripTextBox();
+			this.cboValue = new System.Windows.Forms.ToolStripComboBox();
 			this.cmdOk = new System.Windows.Forms.ToolStripButton();
 			this.cmdKeyboard = new System.Windows.Forms.ToolStripButton();
 			this.toolStrip.SuspendLayout();
@@ -175,15 +176,16 @@ namespace LanviTro
 			this.toolStripSeparator1,
 			this.lblEdit,
 			this.toolStripSeparator2,
-			this.txtLabel,
+			this.cboLabel,
 			this.cboShape,
-			this.txtColor,
+			this.cboColor,
 			this.lblValue,
-			this.txtValue,
+			this.cboValue,
 			this.cmdOk,
 			this.cmdKeyboard});
 			this.toolStrip.Font = new System.Drawing.Font("Segoe UI", 18F);
 			this.toolStrip.Name = "toolStrip";
+			this.toolStrip.Size = new System.Drawing.Size(1360, 39);
 			this.lblIcon.ForeColor = System.Drawing.Color.Blue;
 			this.lblIcon.Name = "lblIcon";
 			this.lblIcon.Text = "\uF1E3";
@@ -191,18 +193,20 @@ namespace LanviTro
 			this.lblEdit.Name = "lblEdit";
 			this.lblEdit.Text = "Edit Control";
 			this.toolStripSeparator2.Name = "toolStripSeparator2";
-			this.txtLabel.Name = "txtLabel";
-			this.txtLabel.ToolTipText = "Label";
+			this.cboLabel.Name = "cboLabel";
+			this.cboLabel.Size = new System.Drawing.Size(160, 36);
+			this.cboLabel.ToolTipText = "Label";
 			this.cboShape.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cboShape.Name = "cboShape";
 			this.cboShape.ToolTipText = "Shape";
-			this.txtColor.Name = "txtColor";
-			this.txtColor.ToolTipText = "Colour, as #RRGGBB or a name";
+			this.cboColor.Name = "cboColor";
+			this.cboColor.Size = new System.Drawing.Size(160, 36);
+			this.cboColor.ToolTipText = "Colour, as #RRGGBB or a name";
 			this.lblValue.Name = "lblValue";
 			this.lblValue.Text = "Value";
-			this.txtValue.Name = "txtValue";
-			this.txtValue.Size = new System.Drawing.Size(300, 36);
-			this.txtValue.ToolTipText = "Key, keys separated by commas, mouse button or opacity from 1 to 10";
+			this.cboValue.Name = "cboValue";
+			this.cboValue.Size = new System.Drawing.Size(300, 36);
+			this.cboValue.ToolTipText = "Key, keys separated by commas, mouse button or opacity from 1 to 10";
 			this.cmdOk.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
 			this.cmdOk.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
 			this.cmdOk.ForeColor = System.Drawing.Color.Green;
@@ -214,9 +218,12 @@ namespace LanviTro
 			this.cmdKeyboard.Name = "cmdKeyboard";
 			this.cmdKeyboard.Text = "\uF105";
 			this.cmdKeyboard.Click += new System.EventHandler(this.cmdKeyboard_Click);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(19F, 37F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.Color.DimGray;
 			this.ClientSize = new System.Drawing.Size(1360, 768);
 			this.Controls.Add(this.toolStrip);
+			this.Font = new System.Drawing.Font("Microsoft Sans Serif", 24F);
 			this.Name = "frmOverlayEditControl";
 			this.Text = "Edit Control";
 			this.toolStrip.ResumeLayout(false);

@@ -22,18 +22,18 @@ namespace LanviTro.Tests
 			Assert.True(System.LayerEditControl.Visible);
 			if (label != null)
 			{
-				Item(System.LayerEditControl, "txtLabel").Text = label;
+				Item(System.LayerEditControl, "cboLabel").Text = label;
 			}
-			Item(System.LayerEditControl, "txtColor").Text = color;
-			Item(System.LayerEditControl, "txtValue").Text = value;
+			Item(System.LayerEditControl, "cboColor").Text = color;
+			Item(System.LayerEditControl, "cboValue").Text = value;
 		}
 
 		[Fact]
 		public void EditChangesTheButtonAndItSendsTheNewKey()
 		{
 			Edit(1050, 590, null, "#FF0000", "J");
-			Assert.Equal("Space", Item(System.LayerEditControl, "txtLabel").Text);
-			Item(System.LayerEditControl, "txtLabel").Text = "Jump";
+			Assert.Equal("Space", Item(System.LayerEditControl, "cboLabel").Text);
+			Item(System.LayerEditControl, "cboLabel").Text = "Jump";
 			((ToolStripComboBox)Item(System.LayerEditControl, "cboShape")).SelectedItem = ControlShapes.Square;
 			Item(System.LayerEditControl, "cmdOk").PerformClick();
 			Assert.False(System.LayerEditControl.Visible);
