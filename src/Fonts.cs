@@ -17,11 +17,10 @@ namespace LanviTro
 			var fontMemory = Marshal.AllocCoTaskMem(fontBytes.Length);
 			Marshal.Copy(fontBytes, 0, fontMemory, fontBytes.Length);
 			Collection.AddMemoryFont(fontMemory, fontBytes.Length);
+			// Read once: each read of the collection's families makes new ones, which Mono frees while others draw.
+			Families = Collection.Families;
 		}
 
-		public static System.Drawing.FontFamily[] Families
-		{
-			get { return Collection.Families; }
-		}
+		public static readonly System.Drawing.FontFamily[] Families;
 	}
 }

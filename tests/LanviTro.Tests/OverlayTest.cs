@@ -34,6 +34,9 @@ namespace LanviTro.Tests
 			{
 				form.Dispose();
 			}
+			// The layers' icon fonts are freed now, while nothing draws, and not during the next test.
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 		}
 
 		protected static void Pump(int milliseconds)
