@@ -5,7 +5,7 @@ namespace LanviTro
 {
 	/// <summary>
 	/// A key of an analog stick, down while the stick points between its start and end angles
-	/// (degrees clockwise from up; a range may wrap past 0, as 300 to 50).
+	/// (degrees clockwise from up; a range may wrap past 0, as 300 to 60).
 	/// </summary>
 	public class ControlAnalogHotSpotKeys
 	{

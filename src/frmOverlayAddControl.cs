@@ -50,7 +50,7 @@ namespace LanviTro
             // The hotspot list is assigned before any AddControlHotSpot call, which then adds W,
             // D, S and A in that order.
             cAnalog.ControlHotSpots = new System.Collections.Generic.List<ControlAnalogHotSpotKeys>();
-            cAnalog.AddControlHotSpot(300, 50, Keys.W);
+            cAnalog.AddControlHotSpot(300, 60, Keys.W);
             cAnalog.AddControlHotSpot(30, 150, Keys.D);
             cAnalog.AddControlHotSpot(120, 240, Keys.S);
             cAnalog.AddControlHotSpot(210, 330, Keys.A);

@@ -25,22 +25,28 @@ namespace LanviTro
 			{
 				// The 8-pixel pen is centred on the edge, so about half of it falls outside the
 				// form.
-				e.Graphics.DrawRectangle(new Pen(Color.Blue, 8), new Rectangle(new Point(0, 0), Size));
+				using (Pen framePen = new Pen(Color.Blue, 8))
+				{
+					e.Graphics.DrawRectangle(framePen, new Rectangle(new Point(0, 0), Size));
+				}
 				if (LayerEditor.EditedControl != null)
 				{
 					int screenCenterHorizontal, screenCenterVertical;
 					screenCenterHorizontal = LayerEditor.EditedControl.ControlAreaCenter().X;
 					screenCenterVertical = LayerEditor.EditedControl.ControlAreaCenter().Y;
-					e.Graphics.DrawLine(new Pen(Color.Blue, 3), new Point(0, screenCenterVertical), new Point(Size.Width, screenCenterVertical));
-					e.Graphics.DrawLine(new Pen(Color.Blue, 3), new Point(screenCenterHorizontal, 0), new Point(screenCenterHorizontal, Size.Height));
-					switch (LayerEditor.EditedControl.ControlShape)
+					using (Pen pen = new Pen(Color.Blue, 3))
 					{
-						case ControlShapes.Circle:
-							e.Graphics.DrawEllipse(new Pen(Color.Blue, 3), LayerEditor.EditedControl.ControlDrawArea);
-							break;
-						case ControlShapes.Square:
-							e.Graphics.DrawRectangle(new Pen(Color.Blue, 3), LayerEditor.EditedControl.ControlDrawArea);
-							break;
+						e.Graphics.DrawLine(pen, new Point(0, screenCenterVertical), new Point(Size.Width, screenCenterVertical));
+						e.Graphics.DrawLine(pen, new Point(screenCenterHorizontal, 0), new Point(screenCenterHorizontal, Size.Height));
+						switch (LayerEditor.EditedControl.ControlShape)
+						{
+							case ControlShapes.Circle:
+								e.Graphics.DrawEllipse(pen, LayerEditor.EditedControl.ControlDrawArea);
+								break;
+							case ControlShapes.Square:
+								e.Graphics.DrawRectangle(pen, LayerEditor.EditedControl.ControlDrawArea);
+								break;
+						}
 					}
 				}
 			}

@@ -144,6 +144,7 @@ this.PerformLayout();
             lblMenuInfo.Text = info;
 
             Show();
+            timerInfo.Stop();
             timerInfo.Start();
         }
 

@@ -24,7 +24,10 @@ namespace LanviTro
 		{
 			base.HandlePaint(sender, e);
 			var cursor = PointToClient(Cursor.Position);
-			e.Graphics.DrawEllipse(new Pen(Color.White, 3), cursor.X - 12, cursor.Y - 12, 24, 24);
+			using (var pen = new Pen(Color.White, 3))
+			{
+				e.Graphics.DrawEllipse(pen, cursor.X - 12, cursor.Y - 12, 24, 24);
+			}
 		}
 
 		#region Designer
