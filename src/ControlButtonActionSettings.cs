@@ -18,7 +18,7 @@ namespace LanviTro
 		{
 			ControlParentForm = system;
 			AddMenuItem("Edit Gamepad", system.RotateGamepadUnlockMode);
-			AddMenuItem("Touchscreen", system.RotateGamepadTouchcreenMode);
+			AddMenuItem("Touchscreen", system.RotateGamepadTouchscreenMode);
 			AddMenuItem("Open", system.GamepadLoad);
 			AddMenuItem("Save", system.GamepadSave);
 			AddMenuItem("New", system.GamepadNew);

@@ -324,7 +324,7 @@ this.ResumeLayout(false);
             }
         }
 
-        public virtual void RotateGamepadTouchcreenMode()
+        public virtual void RotateGamepadTouchscreenMode()
         {
             switch (ControlTouchscreenMode)
             {
