@@ -110,11 +110,7 @@ namespace LanviTro
             base.cmdOk_Click(sender, e);
         }
 
-        /// <summary>
-        /// The designer code wires this handler by this exact name, so a rename must also change
-        /// the Click += line in InitializeComponent.
-        /// </summary>
-        protected virtual void cmdTrackpadMouseCursor_Click_Click(object sender, System.EventArgs e)
+        protected virtual void cmdTrackpadMouseCursor_Click(object sender, System.EventArgs e)
         {
             AddNewControl(new ControlTrackpadMouseCursor());
         }
@@ -348,7 +344,7 @@ namespace LanviTro
             this.cmdTrackpadMouseCursor.Name = "cmdTrackpadMouseCursor";
             this.cmdTrackpadMouseCursor.Size = new System.Drawing.Size(239, 36);
             this.cmdTrackpadMouseCursor.Text = "Mouse Cursor";
-            this.cmdTrackpadMouseCursor.Click += new System.EventHandler(this.cmdTrackpadMouseCursor_Click_Click);
+            this.cmdTrackpadMouseCursor.Click += new System.EventHandler(this.cmdTrackpadMouseCursor_Click);
             this.cmdTrackpadMouseTouch.Name = "cmdTrackpadMouseTouch";
             this.cmdTrackpadMouseTouch.Size = new System.Drawing.Size(239, 36);
             this.cmdTrackpadMouseTouch.Text = "Mouse Touch";
