@@ -14,26 +14,26 @@ namespace LanviTro
 	/// </summary>
 	public class frmOverlayAbout : frmAbstractToolstrip
 	{
-		protected List<PictureBox> ImageList = new List<PictureBox>();
+		protected List<PictureBox> LogoList = new List<PictureBox>();
 
 		public frmOverlayAbout()
 		{
 			InitializeComponent();
 			// lblIcon, cmdOk and cmdKeyboard show icon code points as text, so they need the icon
 			// font instead of the Segoe UI the designer sets.
-			var faSolidFont = new Font(Fonts.Families[0], 18);
+			var iconFont = new Font(Fonts.Families[0], 18);
 			lblIcon.Font = 
 			cmdOk.Font =
-			cmdKeyboard.Font = faSolidFont;
+			cmdKeyboard.Font = iconFont;
 			Text = String.Format("About {0}", AssemblyTitle);
 			mnuProductName.Text = AssemblyProduct;
-			mnuVersion.Text = String.Format(AssemblyVersion);
+			mnuVersion.Text = AssemblyVersion;
 			mnuCopyright.Text = AssemblyCopyright;
 			mnuTrademark.Text = AssemblyTrademark;
 			mnuDescription.Text = AssemblyDescription;
 			// Every logo must be listed here so UserInteraction can hide it.
-			ImageList.Add(pbSolviVia);
-			ImageList.Add(pbVirtualGamepad);
+			LogoList.Add(pbSolviVia);
+			LogoList.Add(pbVirtualGamepad);
 		}
 
 		public string AssemblyCompany
@@ -219,7 +219,7 @@ namespace LanviTro
 
 		protected virtual void UserInteraction()
 		{
-			foreach (PictureBox pb in ImageList)
+			foreach (PictureBox pb in LogoList)
 			{
 				pb.Visible = false;
 			}
