@@ -135,11 +135,10 @@ this.PerformLayout();
         public virtual void ShowInfo(string info, string icon, Color iconColor)
         {
             // replace white to prevent invisibility on white render backgrounds
-            var iconColor1 = iconColor;
-            if (iconColor1.ToArgb() == Color.White.ToArgb())
-                iconColor1 = Color.Black;
+            if (iconColor.ToArgb() == Color.White.ToArgb())
+                iconColor = Color.Black;
 
-            lblIcon.ForeColor = iconColor1;
+            lblIcon.ForeColor = iconColor;
             lblIcon.Text = icon;
             lblMenuInfo.Text = info;
 
