@@ -150,7 +150,7 @@ this.ResumeLayout(false);
 
         public virtual void ActivateLayers()
         {
-            var opacity = (int)LayerGamepad.GetControlGamepadInfo().GamepadOpacity / 10.0;
+            var opacity = LayerGamepad.GetControlGamepadInfo().GamepadOpacity / 10.0;
 
             // toggle visiblity
             ControlMenuPower.ChangeVisibility(false);
@@ -219,11 +219,11 @@ this.ResumeLayout(false);
             if (mode == GamepadPowerModes.Enabled &&
                 LayerGamepad.VirtualControls.Count == 1)
             {
-                var resourceName = Encoding.UTF32.GetBytes(Properties.Resources.LanviTro_vgd);
-                var resourceDescription = new MemoryStream(resourceName);
+                var resourceBytes = Encoding.UTF32.GetBytes(Properties.Resources.LanviTro_vgd);
+                var resourceStream = new MemoryStream(resourceBytes);
                 var resourceSerializer = new XmlSerializer(typeof(List<ControlBase>));
 
-                ChangeVirtualControls(((List<ControlBase>) resourceSerializer.Deserialize(resourceDescription)));
+                ChangeVirtualControls((List<ControlBase>)resourceSerializer.Deserialize(resourceStream));
             }
 
             // update mode
