@@ -31,13 +31,12 @@ namespace LanviTro
 				}
 				if (LayerEditor.EditedControl != null)
 				{
-					int screenCenterHorizontal, screenCenterVertical;
-					screenCenterHorizontal = LayerEditor.EditedControl.ControlAreaCenter().X;
-					screenCenterVertical = LayerEditor.EditedControl.ControlAreaCenter().Y;
+					int controlCenterHorizontal = LayerEditor.EditedControl.ControlAreaCenter().X;
+					int controlCenterVertical = LayerEditor.EditedControl.ControlAreaCenter().Y;
 					using (Pen pen = new Pen(Color.Blue, 3))
 					{
-						e.Graphics.DrawLine(pen, new Point(0, screenCenterVertical), new Point(Size.Width, screenCenterVertical));
-						e.Graphics.DrawLine(pen, new Point(screenCenterHorizontal, 0), new Point(screenCenterHorizontal, Size.Height));
+						e.Graphics.DrawLine(pen, new Point(0, controlCenterVertical), new Point(Size.Width, controlCenterVertical));
+						e.Graphics.DrawLine(pen, new Point(controlCenterHorizontal, 0), new Point(controlCenterHorizontal, Size.Height));
 						switch (LayerEditor.EditedControl.ControlShape)
 						{
 							case ControlShapes.Circle:
